@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api
+{
+    // Banner ad position.
+    public enum AdPosition
+    {
+        Top,
+        Bottom
+    }
+}
