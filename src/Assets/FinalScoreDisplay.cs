@@ -63,6 +63,7 @@ public class FinalScoreDisplay : MonoBehaviour {
 
 
 		HandleFontSize();
+		HandleRateItPlayerPreferences();
 	}
 
 	private void DeactivateGUI() {
