@@ -1,0 +1,63 @@
+// The example: plays Unity's part on the stand-in engine. It loads the game's scenes by name, reads
+// commands from standard input, one a line, and prints what the game does.
+using System;
+using System.Globalization;
+using UnityEngine;
+
+public static class Program {
+	public static void Main(string[] args) {
+		Engine.report = Console.WriteLine;
+		Host.Start(args.Length > 0 ? args[0] : "SplashScreen");
+		string line;
+		while(!Application.quitRequested && (line = Console.ReadLine()) != null) {
+			string[] words = line.Trim().Split(' ', 2);
+			if(words[0] == "") continue;
+			Console.WriteLine("> " + line);
+			try {
+				Run(words[0], words.Length > 1 ? words[1].Trim() : "");
+			} catch(FormatException) {
+				Console.WriteLine("cannot read a number in: " + line);
+			}
+		}
+	}
+
+	static float Number(string text) {
+		return float.Parse(text, CultureInfo.InvariantCulture);
+	}
+
+	static void Run(string command, string rest) {
+		string[] parts = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		float x, y;
+		switch(command) {
+		case "tap":
+			if(parts.Length == 2 && float.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x) && float.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y)) {
+				Host.Tap(new Vector2(x, y));
+			} else if(Host.Find(rest) != null) {
+				Host.Tap(Host.Find(rest));
+			} else {
+				Console.WriteLine("no object named " + rest);
+			}
+			break;
+		case "key":
+			KeyCode key;
+			if(Enum.TryParse(rest, true, out key) && key != KeyCode.None) Host.Key(rest);
+			else Console.WriteLine("no key " + rest);
+			break;
+		case "tilt":
+			Input.acceleration = new Vector3(Number(rest), 0, 0);
+			break;
+		case "wait":
+			Host.Wait(Number(rest));
+			break;
+		case "background":
+			Engine.SendApplicationPause(true);
+			break;
+		case "look":
+			foreach(string seen in Host.Look()) Console.WriteLine("  " + seen);
+			break;
+		default:
+			Console.WriteLine("unknown command: " + command);
+			break;
+		}
+	}
+}
