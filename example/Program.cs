@@ -25,13 +25,17 @@ public static class Program {
 		return float.Parse(text, CultureInfo.InvariantCulture);
 	}
 
+	static bool IsNumber(string text) {
+		float number;
+		return float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number);
+	}
+
 	static void Run(string command, string rest) {
 		string[] parts = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-		float x, y;
 		switch(command) {
 		case "tap":
-			if(parts.Length == 2 && float.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x) && float.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y)) {
-				Host.Tap(new Vector2(x, y));
+			if(parts.Length == 2 && IsNumber(parts[0]) && IsNumber(parts[1])) {
+				Host.Tap(new Vector2(Number(parts[0]), Number(parts[1])));
 			} else if(Host.Find(rest) != null) {
 				Host.Tap(Host.Find(rest));
 			} else {

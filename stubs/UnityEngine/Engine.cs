@@ -9,7 +9,7 @@ namespace UnityEngine {
 		public static Action<string> sceneLoader;
 		public static Action<string> report;
 		internal static List<GameObject> kept = new List<GameObject>();
-		internal static List<Object> destroying = new List<Object>();
+		internal static List<GameObject> destroying = new List<GameObject>();
 		internal static List<Call> invokes = new List<Call>();
 		internal static string levelToLoad;
 
@@ -66,28 +66,24 @@ namespace UnityEngine {
 			return found;
 		}
 
-		static bool Live(MonoBehaviour behaviour) {
-			return behaviour.enabled && behaviour.gameObject.activeInHierarchy && !behaviour.destroyed;
-		}
-
 		// One frame: Start, then FixedUpdate and physics on scaled time, Update, due invokes, destroys and a scene load
 		public static void Step(float delta) {
 			Time.deltaTime = delta * Time.timeScale;
 			Time.time += Time.deltaTime;
 			foreach(MonoBehaviour behaviour in Behaviours()) {
-				if(!behaviour.started && Live(behaviour)) {
+				if(!behaviour.started && behaviour.Live) {
 					behaviour.started = true;
 					behaviour.Send("Start");
 				}
 			}
 			if(Time.timeScale > 0) {
 				foreach(MonoBehaviour behaviour in Behaviours()) {
-					if(behaviour.started && Live(behaviour)) behaviour.Send("FixedUpdate");
+					if(behaviour.started && behaviour.Live) behaviour.Send("FixedUpdate");
 				}
 				Physics2D.Step(Time.deltaTime);
 			}
 			foreach(MonoBehaviour behaviour in Behaviours()) {
-				if(behaviour.started && Live(behaviour)) behaviour.Send("Update");
+				if(behaviour.started && behaviour.Live) behaviour.Send("Update");
 			}
 			foreach(Call call in invokes.ToArray()) {
 				if(call.target.destroyed) {
@@ -102,8 +98,8 @@ namespace UnityEngine {
 		}
 
 		static void EndFrame() {
-			foreach(Object obj in destroying.ToArray()) {
-				if(obj is GameObject && !obj.destroyed) Tell("gone: " + ((GameObject)obj).name);
+			foreach(GameObject obj in destroying.ToArray()) {
+				if(!obj.destroyed) Tell("gone: " + obj.name);
 				Remove(obj);
 			}
 			destroying.Clear();
@@ -120,14 +116,8 @@ namespace UnityEngine {
 			if(sceneLoader != null) sceneLoader(level);
 		}
 
-		static void Remove(Object obj) {
-			obj.destroyed = true;
-			Component component = obj as Component;
-			if(component != null) {
-				component.gameObject.components.Remove(component);
-				return;
-			}
-			GameObject gameObject = (GameObject)obj;
+		static void Remove(GameObject gameObject) {
+			gameObject.destroyed = true;
 			objects.Remove(gameObject);
 			foreach(Component part in gameObject.components) part.destroyed = true;
 			foreach(GameObject child in objects.ToArray()) {
@@ -138,7 +128,7 @@ namespace UnityEngine {
 		// The host sends it when the game goes to the background or comes back
 		public static void SendApplicationPause(bool paused) {
 			foreach(MonoBehaviour behaviour in Behaviours()) {
-				if(Live(behaviour)) behaviour.Send("OnApplicationPause", paused);
+				if(behaviour.Live) behaviour.Send("OnApplicationPause", paused);
 			}
 		}
 	}
@@ -199,7 +189,7 @@ namespace UnityEngine {
 		}
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Stationary, Ended }
 
 	public enum KeyCode { None, A, D, Escape }
 

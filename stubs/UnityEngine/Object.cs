@@ -7,22 +7,19 @@ namespace UnityEngine {
 	public class Object {
 		internal bool destroyed;
 
-		// Copies a game object, with copies of its components, into the scene
+		// Copies a blank placeholder game object into the scene
 		public static Object Instantiate(Object original) {
 			GameObject source = (GameObject)original;
 			GameObject copy = new GameObject(source.name + "(Clone)");
 			copy.tag = source.tag;
 			copy.transform.position = source.transform.position;
-			foreach(Component component in source.components) {
-				if(!(component is Transform)) copy.Attach(component.Copy());
-			}
 			Engine.Tell("placed: " + copy.name);
 			return copy;
 		}
 
-		// Takes effect at the end of the frame
+		// Takes effect at the end of the frame; the scripts destroy game objects
 		public static void Destroy(Object obj) {
-			Engine.destroying.Add(obj);
+			Engine.destroying.Add((GameObject)obj);
 		}
 
 		public static void DontDestroyOnLoad(Object target) {
@@ -63,14 +60,10 @@ namespace UnityEngine {
 
 		public T AddComponent<T>() where T : Component, new() {
 			T component = new T();
-			Attach(component);
-			return component;
-		}
-
-		internal void Attach(Component component) {
 			component.gameObject = this;
 			components.Add(component);
 			Engine.Wake();
+			return component;
 		}
 
 		public T GetComponent<T>() where T : Component {
@@ -114,14 +107,14 @@ namespace UnityEngine {
 		public AudioSource audio {
 			get { return GetComponent<AudioSource>(); }
 		}
-
-		internal virtual Component Copy() {
-			return (Component)MemberwiseClone();
-		}
 	}
 
 	public class Behaviour : Component {
 		public bool enabled { get; set; } = true;
+
+		internal bool Live {
+			get { return enabled && gameObject.activeInHierarchy && !destroyed; }
+		}
 	}
 
 	public class MonoBehaviour : Behaviour {
@@ -149,13 +142,6 @@ namespace UnityEngine {
 			} catch(TargetInvocationException e) {
 				Console.Error.WriteLine(e.InnerException);
 			}
-		}
-
-		internal override Component Copy() {
-			MonoBehaviour copy = (MonoBehaviour)base.Copy();
-			copy.awoken = false;
-			copy.started = false;
-			return copy;
 		}
 	}
 

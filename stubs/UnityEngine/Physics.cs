@@ -23,10 +23,6 @@ namespace UnityEngine {
 			get { return new Vector2(0, 0); }
 		}
 
-		internal bool Live {
-			get { return enabled && gameObject.activeInHierarchy && !destroyed; }
-		}
-
 		// How far a point lies outside the box on each axis
 		internal Vector2 Outside(Vector2 point) {
 			Vector3 centre = transform.position;
