@@ -63,7 +63,7 @@ public static class Host {
 		Input.keys.Clear();
 	}
 
-	// The screen, as text: each active object, where it is, and what its text says
+	// The screen, as text: each active object, where it is, what its text says and how loud its sound is
 	public static List<string> Look() {
 		List<string> lines = new List<string>();
 		foreach(GameObject obj in Engine.objects) {
@@ -76,6 +76,8 @@ public static class Host {
 			if(sprite != null) line += string.Format(" alpha {0:0.##}", sprite.color.a);
 			TapToJump player = obj.GetComponent<TapToJump>();
 			if(player != null) line += " distance " + player.distance;
+			AudioSource source = obj.GetComponent<AudioSource>();
+			if(source != null) line += string.Format(" volume {0:0.##}", source.volume);
 			lines.Add(line);
 		}
 		return lines;

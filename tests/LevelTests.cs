@@ -141,7 +141,7 @@ public class LevelTests : SceneTest {
 		well.rigidbody2D.mass = 2;
 		well.AddComponent<Gravity>();
 		Step();
-		Assert.Equal(1f, player.rigidbody2D.velocity.x, 3);
+		Assert.Equal(Host.Frame, player.rigidbody2D.velocity.x, 5);
 		Assert.Equal(0f, well.rigidbody2D.velocity.x);
 	}
 }

@@ -9,8 +9,9 @@ namespace UnityEngine {
 		public float mass = 1;
 		public float angularVelocity;
 
+		// Unity's default mode, ForceMode2D.Force: acts over the step's time
 		public void AddForce(Vector2 force) {
-			velocity = velocity + force / mass;
+			velocity = velocity + force * Time.deltaTime / mass;
 		}
 	}
 
