@@ -34,10 +34,11 @@ public static class Program {
 		string[] parts = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		switch(command) {
 		case "tap":
+			GameObject named = Host.Find(rest);
 			if(parts.Length == 2 && IsNumber(parts[0]) && IsNumber(parts[1])) {
 				Host.Tap(new Vector2(Number(parts[0]), Number(parts[1])));
-			} else if(Host.Find(rest) != null) {
-				Host.Tap(Host.Find(rest));
+			} else if(named != null) {
+				Host.Tap(named);
 			} else {
 				Console.WriteLine("no object named " + rest);
 			}

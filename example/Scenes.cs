@@ -175,7 +175,7 @@ public static class Scenes {
 		// The pause UI is seen by its own camera, away from the game world
 		PauseScript pause = Make("Pause", 0, 0).AddComponent<PauseScript>();
 		pause.pauseCollider = Button("PauseButton", 2.2f, 4.4f, camera).GetComponent<Collider2D>();
-		GameObject uiCamera = Make("UICamera", 100, 0);
+		GameObject uiCamera = new GameObject("UICamera");
 		uiCamera.transform.position = new Vector3(100, 0, -10);
 		pause.UICamera = uiCamera.AddComponent<Camera>();
 		pause.pauseUI = Make("PauseUI", 100, 0);
