@@ -38,7 +38,9 @@ public class GameOverTests : SceneTest {
 		Assert.True(Host.Find("RateIt").activeSelf);
 		Assert.False(Get<GUIText>("Score").enabled);
 		Assert.False(Get<GUIText>("Distance").enabled);
-		Tap("RemindMeLater");
+		// A touch that begins off the button and is released on it
+		Host.Touch(new Vector2(0, 0), TouchPhase.Began);
+		Release("RemindMeLater");
 		Assert.False(Host.Find("RateIt").activeSelf);
 		Assert.True(Get<GUIText>("Score").enabled);
 		Assert.True(Get<GUIText>("Distance").enabled);
@@ -60,7 +62,9 @@ public class GameOverTests : SceneTest {
 	public void Job20_RateIt_RateNowOpensTheStore() {
 		PlayerPrefs.SetInt("noOfTimesPlayed", 6);
 		GameOver();
-		Tap("RateNow");
+		// A touch that begins off the button and is released on it
+		Host.Touch(new Vector2(0, 0), TouchPhase.Began);
+		Release("RateNow");
 		Assert.Equal(1, PlayerPrefs.GetInt("alreadyRated"));
 		Assert.Equal(new[] { "itms-apps://itunes.apple.com/app/idYOUR_APP_ID" }, Application.openedURLs);
 		Assert.False(Host.Find("RateIt").activeSelf);

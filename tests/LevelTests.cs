@@ -57,9 +57,9 @@ public class LevelTests : SceneTest {
 		mover.velocityX = 60;
 		mover.duration = 1;
 		Host.Wait(0.5f);
-		Assert.Equal(-1f, pad.rigidbody2D.velocity.x, 3);
+		Assert.Equal(-60f, pad.rigidbody2D.velocity.x, 3);
 		Host.Wait(1);
-		Assert.Equal(1f, pad.rigidbody2D.velocity.x, 3);
+		Assert.Equal(60f, pad.rigidbody2D.velocity.x, 3);
 	}
 
 	[Fact]

@@ -88,7 +88,7 @@ public class MenuTests : SceneTest {
 			Tap(page);
 			Assert.Equal(page, Application.loadedLevelName);
 			Tap(page == "ContactUs" ? "Mail" : "App1");
-			Assert.StartsWith(page == "ContactUs" ? "mailto:" : "https://www.example.com/apps/", Application.openedURLs[0]);
+			Assert.StartsWith(page == "ContactUs" ? "mailto:" : "https://www.example.com/apps/", Assert.Single(Application.openedURLs));
 			Host.Key("Escape");
 			Assert.Equal("StartScreen", Application.loadedLevelName);
 			Tap("Options");

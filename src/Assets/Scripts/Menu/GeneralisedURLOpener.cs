@@ -16,7 +16,7 @@ public class GeneralisedURLOpener : MonoBehaviour {
 		{	
 			Vector3 touchPos = Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position);
 			Vector2 wp = new Vector2 (touchPos.x, touchPos.y);
-			if(collider2D == Physics2D.OverlapPoint (wp))
+			if(collider2D == Physics2D.OverlapPoint (wp) && Input.GetTouch (0).phase == TouchPhase.Ended)
 			{
 				Application.OpenURL(URL);
 			}

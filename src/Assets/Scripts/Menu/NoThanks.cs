@@ -11,6 +11,7 @@ public class NoThanks : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		finalScoreDisplay = Camera.main.GetComponent<FinalScoreDisplay>();
 	}
 	
 	// Update is called once per frame
@@ -26,7 +27,6 @@ public class NoThanks : MonoBehaviour {
 				if(Input.GetTouch(0).phase == TouchPhase.Began)
 				{
 					transform.localScale = onButtonPressScale;
-					finalScoreDisplay = Camera.main.GetComponent<FinalScoreDisplay>();
 					finalScoreDisplay.PlayButtonSound();
 				}
 

@@ -9,6 +9,7 @@ public class RateNow : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		finalScoreDisplay = Camera.main.GetComponent<FinalScoreDisplay>();
 	}
 	
 	// Update is called once per frame
@@ -24,7 +25,6 @@ public class RateNow : MonoBehaviour {
 				if(Input.GetTouch(0).phase == TouchPhase.Began)
 				{
 					transform.localScale = onButtonPressScale;
-					finalScoreDisplay = Camera.main.GetComponent<FinalScoreDisplay>();
 					finalScoreDisplay.PlayButtonSound();
 
 				}

@@ -19,6 +19,6 @@ public class PadMover : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		rigidbody2D.velocity = new Vector2 (velocityX * Time.deltaTime, 0); //movement
+		rigidbody2D.velocity = new Vector2 (velocityX, 0); //movement
 	}
 }
