@@ -58,8 +58,7 @@ public class FinalScoreDisplay : MonoBehaviour {
 		finalScore = (coinScore * 4) + (starScore * 1) + distance;
 		scoreText.text = finalScore.ToString();
 
-		string temp = finalScore.ToString();
-		string finalScoreTweet = "my score :"+temp+"!";
+		string finalScoreTweet = "my score :"+finalScore.ToString()+"!";
 
 
 		HandleFontSize();
