@@ -8,7 +8,7 @@ public class GameOverTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job19_GameOver_ScoreVoiceAndButtons() {
+	public void GameOver_ScoreVoiceAndButtons() {
 		PlayerPrefs.SetInt("CoinScore", 3);
 		PlayerPrefs.SetInt("StarScore", 2);
 		PlayerPrefs.SetInt("Distance", 40);
@@ -29,7 +29,7 @@ public class GameOverTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job20_RateIt_EverySeventhGameAndRemindMeLater() {
+	public void RateIt_EverySeventhGameAndRemindMeLater() {
 		GameOver();
 		Assert.Equal(2, PlayerPrefs.GetInt("noOfTimesPlayed"));
 		Assert.False(Host.Find("RateIt").activeSelf);
@@ -47,7 +47,7 @@ public class GameOverTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job20_RateIt_NoThanksStopsItForGood() {
+	public void RateIt_NoThanksStopsItForGood() {
 		PlayerPrefs.SetInt("noOfTimesPlayed", 13);
 		GameOver();
 		Tap("NoThanks");
@@ -59,7 +59,7 @@ public class GameOverTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job20_RateIt_RateNowOpensTheStore() {
+	public void RateIt_RateNowOpensTheStore() {
 		PlayerPrefs.SetInt("noOfTimesPlayed", 6);
 		GameOver();
 		// A touch that begins off the button and is released on it

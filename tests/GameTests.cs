@@ -4,7 +4,7 @@ using Xunit;
 
 public class GameTests : SceneTest {
 	[Fact]
-	public void Job09_GameStart_CountdownThenBoost() {
+	public void GameStart_CountdownThenBoost() {
 		Host.Start(Scenes.Game);
 		Host.Wait(0.5f);
 		Assert.False(Host.Find("Ready").activeSelf);
@@ -27,7 +27,7 @@ public class GameTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job10_SteeringAndDistance_TiltKeysWrapAndCounts() {
+	public void SteeringAndDistance_TiltKeysWrapAndCounts() {
 		Host.Start(Scenes.Game);
 		Input.acceleration = new Vector3(1, 0, 0);
 		Host.Wait(1);
@@ -62,7 +62,7 @@ public class GameTests : SceneTest {
 
 	// Chunks every 10 m, each drawn from its height's band
 	[Fact]
-	public void Job11_LevelGeneration_HeightBands() {
+	public void LevelGeneration_HeightBands() {
 		Host.Start(Scenes.Game);
 		Host.Find("Player").transform.position = new Vector3(0, 1000, 0);
 		Host.Wait(1.2f);
@@ -82,7 +82,7 @@ public class GameTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job17_ScreenRelativePosition_EachEdge() {
+	public void ScreenRelativePosition_EachEdge() {
 		Host.Start(Scenes.Game);
 		ScreenRelativePosition.ScreenEdge[] edges = { ScreenRelativePosition.ScreenEdge.LEFT, ScreenRelativePosition.ScreenEdge.RIGHT, ScreenRelativePosition.ScreenEdge.TOP, ScreenRelativePosition.ScreenEdge.BOTTOM };
 		Vector3[] expected = { new Vector3(-2.5f, 0.5f, 0), new Vector3(3.5f, 0.5f, 0), new Vector3(0.5f, 5.5f, 0), new Vector3(0.5f, -4.5f, 0) };
@@ -99,7 +99,7 @@ public class GameTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job18_Pause_ButtonEscapeOrBackgroundStopsTimeAndHomeLeaves() {
+	public void Pause_ButtonEscapeOrBackgroundStopsTimeAndHomeLeaves() {
 		Host.Start(Scenes.Game);
 		Tap("PauseButton");
 		Assert.Equal(0f, Time.timeScale);
@@ -121,7 +121,7 @@ public class GameTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job18_Pause_HomeDoesNothingUnlessPaused() {
+	public void Pause_HomeDoesNothingUnlessPaused() {
 		Host.Start(Scenes.Game);
 		Step();
 		Host.Find("PauseUI").SetActive(true);

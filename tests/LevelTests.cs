@@ -10,7 +10,7 @@ public class LevelTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job12_Platforms_BounceFallingPlayer() {
+	public void Platforms_BounceFallingPlayer() {
 		TapToJump player = FallingPlayer();
 		PlaceAtPlayer<Platform>("Pad", player).velocity = 12;
 		Step();
@@ -35,7 +35,7 @@ public class LevelTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job12_Platforms_RisingOrDeadPlayerDoesNotBounce() {
+	public void Platforms_RisingOrDeadPlayerDoesNotBounce() {
 		TapToJump player = FallingPlayer();
 		player.rigidbody2D.velocity = new Vector2(0, 5);
 		PlaceAtPlayer<Platform>("Pad", player).velocity = 12;
@@ -49,7 +49,7 @@ public class LevelTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job12_PadMover_FlipsEveryDuration() {
+	public void PadMover_FlipsEveryDuration() {
 		Host.Start(Scenes.Game);
 		GameObject pad = Place("MovingPad", new Vector3(0, 3, 0));
 		pad.AddComponent<Rigidbody2D>().isKinematic = true;
@@ -63,7 +63,7 @@ public class LevelTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job13_Trampolines_BounceFlipPressAndSound() {
+	public void Trampolines_BounceFlipPressAndSound() {
 		TapToJump player = FallingPlayer();
 		foreach(string name in new[] { "Trampoline", "Stapler" }) {
 			player.rigidbody2D.velocity = new Vector2(0, -5);
@@ -77,7 +77,7 @@ public class LevelTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job14_Pickups_BoostCountAndGo() {
+	public void Pickups_BoostCountAndGo() {
 		TapToJump player = FallingPlayer();
 		string[] pickups = { "Nib", "Nib2", "Pencil" };
 		string[] sounds = { "Gem1", "Gem2", "Chicken" };
@@ -94,7 +94,7 @@ public class LevelTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job15_Hazards_EnemyKillsLivePlayer() {
+	public void Hazards_EnemyKillsLivePlayer() {
 		TapToJump player = FallingPlayer();
 		player.coinScore = 2;
 		player.starScore = 1;
@@ -113,7 +113,7 @@ public class LevelTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job15_Hazards_RotateSpinsAndSparesPowerJump() {
+	public void Hazards_RotateSpinsAndSparesPowerJump() {
 		TapToJump player = FallingPlayer();
 		player.powerJumpModeActive = true;
 		GameObject saw = PlaceAtPlayer<Rotate>("Saw", player).gameObject;
@@ -132,7 +132,7 @@ public class LevelTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job16_GravityWell_PullsOtherBodies() {
+	public void GravityWell_PullsOtherBodies() {
 		Host.Start(Scenes.Game);
 		Step();
 		GameObject player = Host.Find("Player");

@@ -3,7 +3,7 @@ using Xunit;
 
 public class MenuTests : SceneTest {
 	[Fact]
-	public void Job01_SplashScreen_FadesThenLoadsStartScreen() {
+	public void SplashScreen_FadesThenLoadsStartScreen() {
 		Host.Start("SplashScreen");
 		Host.Wait(0.9f);
 		Assert.Equal(1f, Get<SpriteRenderer>("Splash").color.a);
@@ -16,7 +16,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job02_StartScreenButtons_PressThenLoad() {
+	public void StartScreenButtons_PressThenLoad() {
 		Host.Start("StartScreen");
 		Press("Play");
 		Assert.Equal(new[] { "ButtonClick" }, Played("Options"));
@@ -26,7 +26,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job03_OptionsSideBar_OpensClosesAndEscapeQuits() {
+	public void OptionsSideBar_OpensClosesAndEscapeQuits() {
 		Host.Start("StartScreen");
 		Step();
 		Assert.False(Host.Find("SideBar").activeSelf);
@@ -66,17 +66,17 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job04_MusicOnOff() {
+	public void MusicOnOff() {
 		Toggles("Music", "music", "Main Camera", 0.7f, "SoundOn", "SoundOff");
 	}
 
 	[Fact]
-	public void Job05_SoundEffectsOnOff() {
+	public void SoundEffectsOnOff() {
 		Toggles("SFX", "sfx", "Options", 1f, "musicOn", "musicOff");
 	}
 
 	[Fact]
-	public void Job06_Links_OpenTheirUrlsAndEscapeGoesBack() {
+	public void Links_OpenTheirUrlsAndEscapeGoesBack() {
 		Host.Start("StartScreen");
 		Tap("Options");
 		Tap("Facebook");
@@ -96,7 +96,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job07_PagesClose_BackToStartScreen() {
+	public void PagesClose_BackToStartScreen() {
 		Host.Start("StartScreen");
 		foreach(string page in new[] { "Credits", "MoreApps" }) {
 			Tap("Options");
@@ -108,7 +108,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job08_MenuMusic_StartsAfterDurationAndOutlivesLoad() {
+	public void MenuMusic_StartsAfterDurationAndOutlivesLoad() {
 		Host.Start("StartScreen");
 		Host.Wait(0.4f);
 		Assert.Empty(Played("MenuMusic"));
